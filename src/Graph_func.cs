@@ -635,11 +635,11 @@ namespace Psy_CS
             return ou;
         }
 
-        //DP-RH入力
-        public Psycal.PsycalApp.PSYCAL PsyCal_DPRH(double dp, double rh, double po)
+        //DP-HI入力
+        public Psycal.PsycalApp.PSYCAL PsyCal_DPRH(double dp, double hi, double po)
         {
             Psycal.PsycalApp psy = new Psycal.PsycalApp(unit);
-            Psycal.PsycalApp.PSYCAL ou = psy.cal_DPH(dp, rh, po);
+            Psycal.PsycalApp.PSYCAL ou = psy.cal_DPH(dp, hi, po);
             return ou;
         }
 

@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Psy_CS
+{
+    /// <summary>
+    /// 空気線図のメイン画面. Graph_func builds one of these on every paint just to read PO, so the
+    /// constructor only builds the controls; work with files belongs in the Load handler.
+    /// </summary>
+    public class PsyJ_CS2 : Form
+    {
+        public double PO = 1013.25;
+        public List<PsyData> List_PsyData = new List<PsyData>();
+        int unit;
+        int range;
+
+        private MenuStrip menuStrip1;
+        private ToolStripMenuItem menu_Kcal;
+        private ToolStripMenuItem menu_SI;
+        private ToolStripMenuItem[] menu_Range;
+        private ComboBox comboBox_Pair;
+        private TextBox textBox_v1;
+        private TextBox textBox_v2;
+        private TextBox textBox_name;
+        private Button button_cal;
+
+        public PsyJ_CS2()
+        {
+            InitializeComponent();
+            SetUnit(0);
+            SetRange(1);
+        }
+
+        /// <summary>
+        /// 0 is Kcal, 2 is SI; the dialogs get it through MpSet.
+        /// </summary>
+        public void SetUnit(int f_unit)
+        {
+            unit = f_unit;
+            menu_Kcal.Checked = (unit == 0);
+            menu_SI.Checked = (unit == 2);
+        }
+
+        /// <summary>
+        /// One of the Set_GraphScale presets 0, 1, 2.
+        /// </summary>
+        public void SetRange(int f_range)
+        {
+            range = f_range;
+            for (int i = 0; i < menu_Range.Length; i++)
+            {
+                menu_Range[i].Checked = (i == range);
+            }
+            Invalidate();
+        }
+
+        /// <summary>
+        /// pair is the index in the input list, in CalcuData's order. Enthalpy is in kcal/kg.
+        /// </summary>
+        public PsyData AddPoint(int pair, double v1, double v2, string name)
+        {
+            CalcuData cd = new CalcuData();
+            cd.unit = unit;
+            Func<double, double, double, Psycal.PsycalApp.PSYCAL>[] cal =
+            {
+                cd.PsyCal_DBWB, cd.PsyCal_DBRH, cd.PsyCal_DBDP, cd.PsyCal_DBHI, cd.PsyCal_DBXI,
+                cd.PsyCal_WBRH, cd.PsyCal_WBDP, cd.PsyCal_WBHI, cd.PsyCal_WBXI,
+                cd.PsyCal_RHDP, cd.PsyCal_RHHI, cd.PsyCal_RHXI, cd.PsyCal_DPRH
+            };
+            Psycal.PsycalApp.PSYCAL ou = cal[pair](v1, v2, PO);
+
+            PsyData pd = new PsyData();
+            pd.SetPNumber(List_PsyData.Count + 1);
+            pd.SetPName(name);
+            pd.SetDb(ou.db);
+            pd.SetWb(ou.wb);
+            pd.SetRh(ou.rh);
+            pd.SetDp(ou.dp);
+            pd.SetHi(ou.hi);
+            pd.SetXi(ou.xi);
+            pd.SetDn(ou.dn);
+            List_PsyData.Add(pd);
+            Invalidate();
+            return pd;
+        }
+
+        /// <summary>
+        /// Draws the chart so that (DBmin, XImin) is the lower left corner of area, then the points,
+        /// each joined to the next.
+        /// </summary>
+        public void DrawChart(Graphics g, Rectangle area)
+        {
+            Graph_func gf = new Graph_func();
+            MaxMin mm = gf.Set_GraphScale(range);
+            Mag_Data mg = gf.GetMagnification(area.Size, mm);
+            Point tp = gf.TransferPoint(mm, mg);
+            Point zero_pt = new Point(area.Left - tp.X, area.Bottom + tp.Y);
+            gf.GraphPaper(g, zero_pt, mm, mg);
+
+            Point b_pt = zero_pt;
+            for (int i = 0; i < List_PsyData.Count; i++)
+            {
+                Point pt = gf.GetPoint(zero_pt, mm, mg, List_PsyData[i].GetDb(), List_PsyData[i].GetXi());
+                if (i > 0)
+                {
+                    gf.Line_Set(g, b_pt, pt);
+                }
+                gf.P_Set(g, pt, List_PsyData[i].GetPNumber());
+                b_pt = pt;
+            }
+        }
+
+        private void PsyJ_CS2_Paint(object sender, PaintEventArgs e)
+        {
+            //入力欄の下に, 目盛の文字が入る余白を残して描く
+            DrawChart(e.Graphics, new Rectangle(40, 90, ClientSize.Width - 110, ClientSize.Height - 135));
+        }
+
+        private void button_cal_Click(object sender, EventArgs e)
+        {
+            double v1, v2;
+            if (!double.TryParse(textBox_v1.Text, out v1) || !double.TryParse(textBox_v2.Text, out v2))
+            {
+                MessageBox.Show("入力値が数値ではありません！！");
+                return;
+            }
+            AddPoint(comboBox_Pair.SelectedIndex, v1, v2, textBox_name.Text);
+        }
+
+        private void menu_Unit_Click(object sender, EventArgs e)
+        {
+            SetUnit(sender == menu_SI ? 2 : 0);
+        }
+
+        private void menu_Range_Click(object sender, EventArgs e)
+        {
+            SetRange(Array.IndexOf(menu_Range, sender));
+        }
+
+        private void menu_Exit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.menu_Kcal = new ToolStripMenuItem("Kcal", null, this.menu_Unit_Click);
+            this.menu_SI = new ToolStripMenuItem("SI", null, this.menu_Unit_Click);
+            this.menu_Range = new ToolStripMenuItem[]
+            {
+                new ToolStripMenuItem("-30～20℃", null, this.menu_Range_Click),
+                new ToolStripMenuItem("-5～45℃", null, this.menu_Range_Click),
+                new ToolStripMenuItem("0～60℃", null, this.menu_Range_Click)
+            };
+            this.menuStrip1 = new MenuStrip();
+            this.menuStrip1.Items.Add(new ToolStripMenuItem("ファイル", null,
+                new ToolStripMenuItem("計算結果出力"),
+                new ToolStripMenuItem("終了", null, this.menu_Exit_Click)));
+            this.menuStrip1.Items.Add(new ToolStripMenuItem("計算", null,
+                new ToolStripMenuItem("熱量計算"),
+                new ToolStripMenuItem("コイル能力"),
+                new ToolStripMenuItem("ポイント差"),
+                new ToolStripMenuItem("ポイント値表示"),
+                new ToolStripMenuItem("空調機選定")));
+            this.menuStrip1.Items.Add(new ToolStripMenuItem("設定", null,
+                new ToolStripMenuItem("単位", null, this.menu_Kcal, this.menu_SI),
+                new ToolStripMenuItem("表示範囲", null, this.menu_Range)));
+
+            this.comboBox_Pair = new ComboBox();
+            this.comboBox_Pair.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.comboBox_Pair.Items.AddRange(new object[] { "DB-WB", "DB-RH", "DB-DP", "DB-HI", "DB-XI",
+                "WB-RH", "WB-DP", "WB-HI", "WB-XI", "RH-DP", "RH-HI", "RH-XI", "DP-HI" });
+            this.comboBox_Pair.SelectedIndex = 0;
+            this.comboBox_Pair.SetBounds(10, 32, 80, 20);
+            this.textBox_v1 = new TextBox();
+            this.textBox_v1.SetBounds(100, 32, 60, 19);
+            this.textBox_v2 = new TextBox();
+            this.textBox_v2.SetBounds(170, 32, 60, 19);
+            this.textBox_name = new TextBox();
+            this.textBox_name.SetBounds(240, 32, 100, 19);
+            this.button_cal = new Button();
+            this.button_cal.Text = "計算";
+            this.button_cal.SetBounds(350, 30, 75, 23);
+            this.button_cal.Click += new EventHandler(this.button_cal_Click);
+
+            this.AcceptButton = this.button_cal;
+            this.BackColor = Color.White;
+            this.ClientSize = new Size(700, 600);
+            this.Controls.Add(this.comboBox_Pair);
+            this.Controls.Add(this.textBox_v1);
+            this.Controls.Add(this.textBox_v2);
+            this.Controls.Add(this.textBox_name);
+            this.Controls.Add(this.button_cal);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.DoubleBuffered = true;
+            this.ResizeRedraw = true;
+            this.Text = "PsyJ_CS2";
+            this.Paint += new PaintEventHandler(this.PsyJ_CS2_Paint);
+        }
+    }
+}
