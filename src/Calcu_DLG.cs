@@ -88,7 +88,7 @@ namespace Psy_CS
             {
                 case 0:
                     label2.Text = "(Kcal/h )";
-                    label5.Text = "(Kcal/h )";
+                    label5.Text = "(Kcal/Kg )";
                     mp = 1.0;
                     mp2 = 1.0;
                     break;
@@ -119,7 +119,7 @@ namespace Psy_CS
             if (th != 0 && qty != 0 && hi == 0 && dlt == 0)
             {
                 // 熱量送風量計算
-                q1 = th * mp;
+                q1 = th / mp;
                 // Airflow times PSY_DN turns the volume into a mass flow before it goes to
                 // cal_H_KcalG; mp2 then scales the enthalpy difference to the display unit.
                 hi = psyApp.cal_H_KcalG(q1, qty * psyFun.PSY_DN) * mp2;
@@ -131,7 +131,7 @@ namespace Psy_CS
             else if (th != 0 && hi != 0 && qty == 0 && dlt == 0)
             {
                 //熱量e差計算
-                q1 = th * mp;
+                q1 = th / mp;
                 // The enthalpy difference comes in display units, so it is divided by mp2 to bring
                 // it back to the internal unit.
                 q2 = hi / mp2;
@@ -141,7 +141,7 @@ namespace Psy_CS
             else if (th != 0 && dlt != 0 && qty == 0 && hi == 0)
             {
                 //熱量温度差計算
-                q1 = th * mp;
+                q1 = th / mp;
                 // A zero shf gives a zero airflow here, and that zero then becomes the divisor
                 // inside cal_H_KcalG.
                 qty = q1 * shf / (dlt * psyFun.PSY_DN * psyFun.PSY_CPA_CAL);
@@ -151,16 +151,16 @@ namespace Psy_CS
             {
                 //送風量エンタル差
                 q2 = hi * mp2;
-                // th is worked out in internal units and then divided by mp, so it ends up in
-                // display units. The next line uses that display-unit th directly.
-                th = qty * (hi / mp2) * psyFun.PSY_DN / mp;
-                dlt = th * shf / (qty * psyFun.PSY_DN * psyFun.PSY_CPA_CAL);
+                // th is worked out in internal units and then multiplied by mp, so it ends up in
+                // display units. The next line divides it by mp to use it in internal units.
+                th = qty * (hi / mp2) * psyFun.PSY_DN * mp;
+                dlt = th / mp * shf / (qty * psyFun.PSY_DN * psyFun.PSY_CPA_CAL);
             }
             else if (qty != 0 && dlt != 0 && hi == 0 && th == 0)
             {
                 //送風量温度差
-                th = (dlt * qty * psyFun.PSY_DN * psyFun.PSY_CPA_CAL) / shf / mp;
-                hi = psyApp.cal_H_KcalG(th * mp, qty * psyFun.PSY_DN) * mp2;
+                th = (dlt * qty * psyFun.PSY_DN * psyFun.PSY_CPA_CAL) / shf * mp;
+                hi = psyApp.cal_H_KcalG(th / mp, qty * psyFun.PSY_DN) * mp2;
             }
             else
             {

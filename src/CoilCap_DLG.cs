@@ -163,16 +163,15 @@ namespace Psy_CS
 
                 if (kcal != 0)
                 {
-                    // This solves the mass flow from the heat. If both points have equal enthalpy,
-                    // it divides by zero. kcal is used as typed, without dividing by mp, while the
-                    // outputs are still multiplied by mp.
-                    k = kcal / Math.Abs(pd1.GetHi() - pd2.GetHi()) / psyFun.PSY_DN;
+                    // This solves the airflow from the heat. If both points have equal enthalpy,
+                    // it divides by zero. kcal is divided by mp into kcal/h, and the outputs are
+                    // multiplied by mp.
+                    k = kcal / mp / Math.Abs(pd1.GetHi() - pd2.GetHi()) / psyFun.PSY_DN;
                     Psycal.PsycalApp.PSYCAL psc = psyApp.cal_DBX(d1, d3, psyFun.Get_PO());
                     lh = Math.Abs(d2 - psc.hi) * k * psyFun.PSY_DN;
-                    sh = kcal - lh;
-                    // k is a mass flow, and the conversion to displayed airflow divides by mp, not
-                    // by PSY_DN.
-                    textBox_qty.Text = string.Format("{0:0,0}", k / mp);
+                    sh = kcal / mp - lh;
+                    // k is already the airflow in CMH.
+                    textBox_qty.Text = string.Format("{0:0,0}", k);
                     label_sh.Text = string.Format("{0:0,0}", sh * mp);
                     label_lh.Text = string.Format("{0:0,0}", lh * mp);
                 }

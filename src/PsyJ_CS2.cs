@@ -15,6 +15,8 @@ namespace Psy_CS
         public List<PsyData> List_PsyData = new List<PsyData>();
         int unit;
         int range;
+        //前回の計算結果出力までのポイント数
+        int lastOut;
 
         private MenuStrip menuStrip1;
         private ToolStripMenuItem menu_Kcal;
@@ -112,6 +114,114 @@ namespace Psy_CS
             }
         }
 
+        public Calcu_DLG OpenCalcu()
+        {
+            Calcu_DLG dlg = new Calcu_DLG();
+            dlg.MpSet = unit;
+            dlg.SetData();
+            dlg.Show();
+            return dlg;
+        }
+
+        public CoilCap_DLG OpenCoilCap()
+        {
+            CoilCap_DLG dlg = new CoilCap_DLG();
+            dlg.MpSet = unit;
+            dlg.UnitChange();
+            dlg.List_PsyData = List_PsyData;
+            dlg.Show();
+            return dlg;
+        }
+
+        /// <summary>
+        /// A − B of points numbered a and b, or the message for a number that is not in the list.
+        /// </summary>
+        public string PointDelta(int a, int b)
+        {
+            if (a < 1 || b < 1 || a > List_PsyData.Count || b > List_PsyData.Count)
+            {
+                return NoPoint;
+            }
+            PsyData pa = List_PsyData[a - 1];
+            PsyData pb = List_PsyData[b - 1];
+            return string.Format("ポイント差 [{0}] - [{1}]\n", a, b) +
+                ValueText(pa.GetDb() - pb.GetDb(), pa.GetWb() - pb.GetWb(), pa.GetRh() - pb.GetRh(),
+                    pa.GetDp() - pb.GetDp(), pa.GetHi() - pb.GetHi(), pa.GetXi() - pb.GetXi());
+        }
+
+        public string PointValues(int n)
+        {
+            if (n < 1 || n > List_PsyData.Count)
+            {
+                return NoPoint;
+            }
+            PsyData pd = List_PsyData[n - 1];
+            return string.Format("ポイント [{0}] {1}\n", n, pd.GetPName()) +
+                ValueText(pd.GetDb(), pd.GetWb(), pd.GetRh(), pd.GetDp(), pd.GetHi(), pd.GetXi()) +
+                string.Format("比容積 : {0:0.000} m3/Kg", pd.GetDn());
+        }
+
+        /// <summary>
+        /// Writes the points added since the last output to the report page and returns the
+        /// window that shows it.
+        /// </summary>
+        public OutCrt SaveReport()
+        {
+            OutCrt dlg = new OutCrt();
+            dlg.ArrData = List_PsyData;
+            dlg.DataFileSave(List_PsyData.Count - lastOut, Text, DateTime.Now.ToString());
+            lastOut = List_PsyData.Count;
+            return dlg;
+        }
+
+        const string NoPoint = "入力番号のポイントはありません！！";
+
+        string ValueText(double db, double wb, double rh, double dp, double hi, double xi)
+        {
+            return string.Format("DB : {0:0.0} ℃\nWB : {1:0.0} ℃\nRH : {2:0.0} %\nDP : {3:0.0} ℃\n" +
+                "HI : {4:0.000} Kcal/Kg ( {5:0.000} KJ/Kg )\nXI : {6:0.00000} Kg/Kg(DA)\n",
+                db, wb, rh, dp, hi, hi * new Psycal.PsycalFunction().CALWKJ(2), xi);
+        }
+
+        private void PsyJ_CS2_Load(object sender, EventArgs e)
+        {
+            //起動ごとに新しい計算結果のページを始める
+            new OutCrt().DataFileDelete();
+        }
+
+        private void menu_Out_Click(object sender, EventArgs e)
+        {
+            SaveReport().ShowDialog();
+        }
+
+        private void menu_Calcu_Click(object sender, EventArgs e)
+        {
+            OpenCalcu();
+        }
+
+        private void menu_CoilCap_Click(object sender, EventArgs e)
+        {
+            OpenCoilCap();
+        }
+
+        private void menu_Delta_Click(object sender, EventArgs e)
+        {
+            Delta_DLG dlg = new Delta_DLG();
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                MessageBox.Show(PointDelta(dlg.GetPnA(), dlg.GetPnB()));
+            }
+        }
+
+        private void menu_PtCheck_Click(object sender, EventArgs e)
+        {
+            PtCheck_DLG dlg = new PtCheck_DLG();
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                MessageBox.Show(PointValues(dlg.GetPn()));
+            }
+        }
+
         private void PsyJ_CS2_Paint(object sender, PaintEventArgs e)
         {
             //入力欄の下に, 目盛の文字が入る余白を残して描く
@@ -156,13 +266,13 @@ namespace Psy_CS
             };
             this.menuStrip1 = new MenuStrip();
             this.menuStrip1.Items.Add(new ToolStripMenuItem("ファイル", null,
-                new ToolStripMenuItem("計算結果出力"),
+                new ToolStripMenuItem("計算結果出力", null, this.menu_Out_Click),
                 new ToolStripMenuItem("終了", null, this.menu_Exit_Click)));
             this.menuStrip1.Items.Add(new ToolStripMenuItem("計算", null,
-                new ToolStripMenuItem("熱量計算"),
-                new ToolStripMenuItem("コイル能力"),
-                new ToolStripMenuItem("ポイント差"),
-                new ToolStripMenuItem("ポイント値表示"),
+                new ToolStripMenuItem("熱量計算", null, this.menu_Calcu_Click),
+                new ToolStripMenuItem("コイル能力", null, this.menu_CoilCap_Click),
+                new ToolStripMenuItem("ポイント差", null, this.menu_Delta_Click),
+                new ToolStripMenuItem("ポイント値表示", null, this.menu_PtCheck_Click),
                 new ToolStripMenuItem("空調機選定")));
             this.menuStrip1.Items.Add(new ToolStripMenuItem("設定", null,
                 new ToolStripMenuItem("単位", null, this.menu_Kcal, this.menu_SI),
@@ -198,6 +308,7 @@ namespace Psy_CS
             this.DoubleBuffered = true;
             this.ResizeRedraw = true;
             this.Text = "PsyJ_CS2";
+            this.Load += new EventHandler(this.PsyJ_CS2_Load);
             this.Paint += new PaintEventHandler(this.PsyJ_CS2_Paint);
         }
     }
