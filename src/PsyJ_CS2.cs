@@ -174,6 +174,63 @@ namespace Psy_CS
             return dlg;
         }
 
+        public AutoEQC NewAutoEQC()
+        {
+            AutoEQC dlg = new AutoEQC();
+            dlg.MpSet = unit;
+            dlg.UnitChange();
+            return dlg;
+        }
+
+        /// <summary>
+        /// 空調機選定 for the room AutoEQC filled, in kcal/h, CMH and degC: returns the Eqc_DLG with
+        /// every field set and SetData called.
+        /// </summary>
+        public Eqc_DLG SelectUnit(Psycal.RoomData rm)
+        {
+            Psycal.PsycalFunction fn = new Psycal.PsycalFunction();
+            Psycal.PsycalApp app = new Psycal.PsycalApp(0);
+            double dncp = fn.PSY_DN * fn.PSY_CPA_CAL;
+            double v = rm.floor * rm.ch;
+            //顕熱負荷に要る風量
+            double qload = rm.maxsh / (dncp * rm.satemp);
+
+            Eqc_DLG eq = new Eqc_DLG();
+            eq.name = rm.name;
+            eq.type = rm.type;
+            eq.saqty = Math.Max(qload, rm.minac * v);
+            eq.airchange = eq.saqty / v;
+            eq.sa_db = rm.rdb - rm.maxsh / (dncp * eq.saqty);
+            eq.oaqty = rm.oaqty;
+            eq.oakcal = rm.oaqty * fn.PSY_DN *
+                (app.cal_DBRH(rm.oadb, rm.oarh, rm.Po).hi - app.cal_DBRH(rm.rdb, rm.rrh, rm.Po).hi);
+            //送風機で1℃上がる
+            eq.fankcal = dncp * eq.saqty * 1.0;
+            if (rm.type == 0)
+            {
+                //単純サイクル: 全風量がコイルを通り, qloadを超える分も冷やしてから再熱する
+                eq.qtycoil_max = eq.qtycoil_min = eq.saqty;
+                eq.reheatB = dncp * (eq.saqty - qload) * rm.satemp;
+            }
+            else
+            {
+                //バイパス制御: コイルは負荷に要る風量だけを通し, 残りはバイパスする
+                eq.qtycoil_max = qload;
+                eq.qtycoil_min = rm.minsh / (dncp * rm.satemp);
+                eq.bypass_min = eq.saqty - eq.qtycoil_max;
+                eq.bypass_max = eq.saqty - eq.qtycoil_min;
+                //最小潜熱を設計SHFのコイル空気で除くときの顕熱のうち, minshを超える分を再熱する
+                if (rm.maxth > rm.maxsh)
+                {
+                    eq.reheat = Math.Max(0.0, (rm.minth - rm.minsh) * rm.maxsh / (rm.maxth - rm.maxsh) - rm.minsh);
+                }
+            }
+            eq.cap = rm.maxth + eq.fankcal + eq.reheatB;
+            eq.th = (eq.cap + eq.oakcal) / rm.cf;
+            eq.SetData();
+            return eq;
+        }
+
         const string NoPoint = "入力番号のポイントはありません！！";
 
         string ValueText(double db, double wb, double rh, double dp, double hi, double xi)
@@ -219,6 +276,15 @@ namespace Psy_CS
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 MessageBox.Show(PointValues(dlg.GetPn()));
+            }
+        }
+
+        private void menu_AutoEQC_Click(object sender, EventArgs e)
+        {
+            AutoEQC dlg = NewAutoEQC();
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                SelectUnit(dlg.cl_Rm).ShowDialog();
             }
         }
 
@@ -273,7 +339,7 @@ namespace Psy_CS
                 new ToolStripMenuItem("コイル能力", null, this.menu_CoilCap_Click),
                 new ToolStripMenuItem("ポイント差", null, this.menu_Delta_Click),
                 new ToolStripMenuItem("ポイント値表示", null, this.menu_PtCheck_Click),
-                new ToolStripMenuItem("空調機選定")));
+                new ToolStripMenuItem("空調機選定", null, this.menu_AutoEQC_Click)));
             this.menuStrip1.Items.Add(new ToolStripMenuItem("設定", null,
                 new ToolStripMenuItem("単位", null, this.menu_Kcal, this.menu_SI),
                 new ToolStripMenuItem("表示範囲", null, this.menu_Range)));

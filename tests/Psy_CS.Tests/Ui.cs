@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Psy_CS.Tests
 {
-    // The dialogs' boxes and handlers are private: set a box, read one, call a handler.
+    // The dialogs' controls and handlers are private: reach a control, set or read its text, call a handler.
     static class Ui
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -16,6 +16,6 @@ namespace Psy_CS.Tests
         public static void Click(Form form, string handler) =>
             form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, EventArgs.Empty });
 
-        static Control Box(Form form, string box) => (Control)form.GetType().GetField(box, Private).GetValue(form);
+        public static Control Box(Form form, string box) => (Control)form.GetType().GetField(box, Private).GetValue(form);
     }
 }
