@@ -28,25 +28,29 @@ namespace Psy_CS.Tests
         }
 
         [Fact]
-        public void ChartShowsTheRedRingAtTheDataPixel()
+        public void ChartShowsTheRedRingAtTheDataPixelInEveryRange()
         {
             var main = new PsyJ_CS2();
-            PsyData pd = main.AddPoint(1, 25.0, 50.0, "");
+            PsyData pd = main.AddPoint(1, 10.0, 50.0, "");
             var area = new Rectangle(40, 30, 500, 350);
+            var gf = new Graph_func();
             using (var bmp = new Bitmap(600, 450))
             using (Graphics g = Graphics.FromImage(bmp))
             {
-                g.Clear(Color.White);
-                main.DrawChart(g, area);
+                foreach (int range in new[] { 0, 1, 2 })
+                {
+                    g.Clear(Color.White);
+                    main.SetRange(range);
+                    main.DrawChart(g, area);
 
-                // range 1 (-5～45℃, 0～0.035): 10 px/℃, 10000 px/(kg/kg), DBmin at the left edge
-                var gf = new Graph_func();
-                MaxMin mm = gf.Set_GraphScale(1);
-                Mag_Data mg = gf.GetMagnification(area.Size, mm);
-                Point pt = gf.GetPoint(new Point(40 + 50, 30 + 350), mm, mg, pd.GetDb(), pd.GetXi());
-                Assert.Equal(new Point(340, 282), pt);
-                Color ring = bmp.GetPixel(pt.X + 3, pt.Y);
-                Assert.True(ring.R > 200 && ring.G < 80 && ring.B < 80, ring.ToString());
+                    // (DBmin, XImin = 0) is the area's lower left corner
+                    MaxMin mm = gf.Set_GraphScale(range);
+                    Mag_Data mg = gf.GetMagnification(area.Size, mm);
+                    var zero = new Point(area.Left - (int)(mm.DBmin * mg.m_MagX), area.Bottom);
+                    Point pt = gf.GetPoint(zero, mm, mg, pd.GetDb(), pd.GetXi());
+                    Color ring = bmp.GetPixel(pt.X + 3, pt.Y);
+                    Assert.True(ring.R > 200 && ring.G < 80 && ring.B < 80, range + ": " + ring);
+                }
             }
         }
     }
