@@ -1016,8 +1016,8 @@ namespace Psy_CS
             this.MaxTh = maxTh;
             this.MaxSh = maxSh;
             double num3 = maxSh / maxTh;
-            // A zero, negative or NaN ratio fails this test; both boxes empty gives 0/0 = NaN.
-            if (num3 > 0.0)
+            // A ratio above 1 or NaN fails this test; both boxes empty gives 0/0 = NaN.
+            if (num3 <= 1.0)
             {
                 this.textBox_MaxSHF.Text = string.Format("{0:0.000}", num3);
             }
@@ -1036,7 +1036,7 @@ namespace Psy_CS
             this.MaxTh = maxTh;
             this.MaxSh = maxSh;
             double num3 = maxSh / maxTh;
-            if (num3 > 0.0)
+            if (num3 <= 1.0)
             {
                 this.textBox_MaxSHF.Text = string.Format("{0:0.000}", num3);
             }
@@ -1055,7 +1055,7 @@ namespace Psy_CS
             this.MinTh = minTh;
             this.MinSh = minSh;
             double num3 = minSh / minTh;
-            if (num3 > 0.0)
+            if (num3 <= 1.0)
             {
                 this.textBox_MinSHF.Text = string.Format("{0:0.000}", num3);
             }
@@ -1074,7 +1074,7 @@ namespace Psy_CS
             this.MinTh = minTh;
             this.MinSh = minSh;
             double num3 = minSh / minTh;
-            if (num3 > 0.0)
+            if (num3 <= 1.0)
             {
                 this.textBox_MinSHF.Text = string.Format("{0:0.000}", num3);
             }
