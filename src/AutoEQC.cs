@@ -183,43 +183,42 @@ namespace Psy_CS
         }
 
         /// <summary>
-        /// Only checks for empty boxes. Text that does not parse still passes and becomes 0 when
-        /// parsed later.
+        /// Checks that each required box holds a number.
         /// </summary>
         private bool checkData()
         {
-            if (this.textBox_FL.Text == "")
+            if (!double.TryParse(this.textBox_FL.Text, out _))
             {
                 MessageBox.Show("床面積が入力されていません！！");
                 this.textBox_FL.Focus();
                 return false;
             }
-            if (this.textBox_CH.Text == "")
+            if (!double.TryParse(this.textBox_CH.Text, out _))
             {
                 MessageBox.Show("天井高が入力されていません！！");
                 this.textBox_CH.Focus();
                 return false;
             }
-            if (this.textBox_MaxTH.Text == "")
+            if (!double.TryParse(this.textBox_MaxTH.Text, out _))
             {
                 MessageBox.Show("最大全熱が入力されていません！！");
                 this.textBox_MaxTH.Focus();
                 return false;
             }
-            if (this.textBox_MaxSH.Text == "")
+            if (!double.TryParse(this.textBox_MaxSH.Text, out _))
             {
                 MessageBox.Show("最大顕熱が入力されていません！！");
                 this.textBox_MaxSH.Focus();
                 return false;
             }
             // Minimum loads are required only for bypass control.
-            if ((this.textBox_MinTH.Text == "") && (this.comboBox_System.SelectedIndex == 1))
+            if (!double.TryParse(this.textBox_MinTH.Text, out _) && (this.comboBox_System.SelectedIndex == 1))
             {
                 MessageBox.Show("最小全熱が入力されていません！！");
                 this.textBox_MinTH.Focus();
                 return false;
             }
-            if ((this.textBox_MinSH.Text == "") && (this.comboBox_System.SelectedIndex == 1))
+            if (!double.TryParse(this.textBox_MinSH.Text, out _) && (this.comboBox_System.SelectedIndex == 1))
             {
                 MessageBox.Show("最小顕熱が入力されていません！！");
                 this.textBox_MinSH.Focus();
