@@ -164,6 +164,15 @@ namespace Psy_CS
         }
 
         /// <summary>
+        /// Closing with OK checks the data again, since it may have changed after the confirm
+        /// button; the form stays open if it fails.
+        /// </summary>
+        private void AutoEQC_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = (this.DialogResult == DialogResult.OK) && !this.checkData();
+        }
+
+        /// <summary>
         /// Index 1 is bypass control, which needs minimum loads. Any other index locks those boxes.
         /// </summary>
         private void comboBox_System_SelectedIndexChanged(object sender, EventArgs e)
@@ -941,6 +950,7 @@ namespace Psy_CS
             base.Name = "AutoEQC";
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "AutoEQC";
+            base.FormClosing += new FormClosingEventHandler(this.AutoEQC_FormClosing);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);
