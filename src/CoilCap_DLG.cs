@@ -161,11 +161,14 @@ namespace Psy_CS
                     label_lh.Text = string.Format("{0:0,0}", lh * mp);
                 }
 
-                if (kcal != 0)
+                if (kcal != 0 && pd1.GetHi() == pd2.GetHi())
                 {
-                    // This solves the airflow from the heat. If both points have equal enthalpy,
-                    // it divides by zero. kcal is divided by mp into kcal/h, and the outputs are
-                    // multiplied by mp.
+                    MessageBox.Show("2点のエンタルピが同じで風量を求められません！！");
+                }
+                else if (kcal != 0)
+                {
+                    // This solves the airflow from the heat. kcal is divided by mp into kcal/h,
+                    // and the outputs are multiplied by mp.
                     k = kcal / mp / Math.Abs(pd1.GetHi() - pd2.GetHi()) / psyFun.PSY_DN;
                     Psycal.PsycalApp.PSYCAL psc = psyApp.cal_DBX(d1, d3, psyFun.Get_PO());
                     lh = Math.Abs(d2 - psc.hi) * k * psyFun.PSY_DN;
