@@ -66,12 +66,14 @@ namespace Psy_CS.Tests
             string heat = Ui.Get(dlg, "textBox_kcal");
             Assert.Equal(string.Format("{0:0,0}", total), heat);
             string sh = Ui.Get(dlg, "label_sh");
+            string lh = Ui.Get(dlg, "label_lh");
 
             Ui.Click(dlg, "textBox_kcal_Click");
             Ui.Set(dlg, "textBox_kcal", heat);
             Ui.Click(dlg, "button_Cal_Click");
             Assert.Equal("1,000", Ui.Get(dlg, "textBox_qty"));
             Assert.Equal(sh, Ui.Get(dlg, "label_sh"));
+            Assert.Equal(lh, Ui.Get(dlg, "label_lh"));
             dlg.Close();
         }
 
