@@ -636,7 +636,7 @@ namespace Psy_CS
         }
 
         //DP-HI入力
-        public Psycal.PsycalApp.PSYCAL PsyCal_DPRH(double dp, double hi, double po)
+        public Psycal.PsycalApp.PSYCAL PsyCal_DPHI(double dp, double hi, double po)
         {
             Psycal.PsycalApp psy = new Psycal.PsycalApp(unit);
             Psycal.PsycalApp.PSYCAL ou = psy.cal_DPH(dp, hi, po);

@@ -69,7 +69,7 @@ namespace Psy_CS
             {
                 cd.PsyCal_DBWB, cd.PsyCal_DBRH, cd.PsyCal_DBDP, cd.PsyCal_DBHI, cd.PsyCal_DBXI,
                 cd.PsyCal_WBRH, cd.PsyCal_WBDP, cd.PsyCal_WBHI, cd.PsyCal_WBXI,
-                cd.PsyCal_RHDP, cd.PsyCal_RHHI, cd.PsyCal_RHXI, cd.PsyCal_DPRH
+                cd.PsyCal_RHDP, cd.PsyCal_RHHI, cd.PsyCal_RHXI, cd.PsyCal_DPHI
             };
             Psycal.PsycalApp.PSYCAL ou = cal[pair](v1, v2, PO);
 
