@@ -150,7 +150,6 @@ namespace Psy_CS
             else if (qty != 0 && hi != 0 && th == 0 && dlt == 0)
             {
                 //送風量エンタル差
-                q2 = hi * mp2;
                 // th is worked out in internal units and then multiplied by mp, so it ends up in
                 // display units. The next line divides it by mp to use it in internal units.
                 th = qty * (hi / mp2) * psyFun.PSY_DN * mp;

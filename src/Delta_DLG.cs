@@ -32,9 +32,6 @@ namespace Psy_CS
             // field reaches the caller as point 0, not as an error.
             int.TryParse(this.textBox_ptA.Text, out this.ptA);
             int.TryParse(this.textBox_ptB.Text, out this.ptB);
-            // These return values are discarded, so the two calls have no effect here.
-            this.GetPnA();
-            this.GetPnB();
             base.Close();
         }
 

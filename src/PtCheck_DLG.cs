@@ -18,7 +18,7 @@ namespace Psy_CS
 
         public int GetPn()
         {
-                  return pn;
+            return pn;
         }
 
         /// <summary>
@@ -28,7 +28,6 @@ namespace Psy_CS
         {
             //ポイントの番号を記録する
             int.TryParse(textBox_PNumber.Text, out this.pn);
-            int tmpPn = GetPn();
             this.Close();
         }
 
