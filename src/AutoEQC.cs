@@ -977,7 +977,6 @@ namespace Psy_CS
         /// </summary>
         public void SetData()
         {
-            string roomName = this.textBox_RmName.Text;
             double.TryParse(this.textBox_FL.Text, out this.FLarea);
             double.TryParse(this.textBox_CH.Text, out this.CH);
             double.TryParse(this.textBox_Po.Text, out this.Po);
@@ -985,8 +984,7 @@ namespace Psy_CS
             double.TryParse(this.textBox_OAQty.Text, out this.OAqty);
             double.TryParse(this.textBox_Airchange.Text, out this.Airchange);
             double.TryParse(this.textBox_SATemp.Text, out this.SATemp);
-            double.TryParse(this.textBox_Po.Text, out this.Po);
-            this.cl_Rm.name = roomName;
+            this.cl_Rm.name = this.textBox_RmName.Text;
             this.cl_Rm.floor = this.GetFL();
             this.cl_Rm.ch = this.GetCH();
             // Taken from the combo index, the same value the handler keeps in type.
@@ -1018,17 +1016,13 @@ namespace Psy_CS
         /// </summary>
         private void textBox_MaxSH_TextChanged(object sender, EventArgs e)
         {
-            double maxTh;
-            double maxSh;
-            double.TryParse(this.textBox_MaxTH.Text, out maxTh);
-            double.TryParse(this.textBox_MaxSH.Text, out maxSh);
-            this.MaxTh = maxTh;
-            this.MaxSh = maxSh;
-            double num3 = maxSh / maxTh;
+            double.TryParse(this.textBox_MaxTH.Text, out this.MaxTh);
+            double.TryParse(this.textBox_MaxSH.Text, out this.MaxSh);
+            double shf = this.MaxSh / this.MaxTh;
             // A ratio above 1 or NaN fails this test; both boxes empty gives 0/0 = NaN.
-            if (num3 <= 1.0)
+            if (shf <= 1.0)
             {
-                this.textBox_MaxSHF.Text = string.Format("{0:0.000}", num3);
+                this.textBox_MaxSHF.Text = string.Format("{0:0.000}", shf);
             }
             else
             {
@@ -1038,16 +1032,12 @@ namespace Psy_CS
 
         private void textBox_MaxTH_TextChanged(object sender, EventArgs e)
         {
-            double maxTh;
-            double maxSh;
-            double.TryParse(this.textBox_MaxTH.Text, out maxTh);
-            double.TryParse(this.textBox_MaxSH.Text, out maxSh);
-            this.MaxTh = maxTh;
-            this.MaxSh = maxSh;
-            double num3 = maxSh / maxTh;
-            if (num3 <= 1.0)
+            double.TryParse(this.textBox_MaxTH.Text, out this.MaxTh);
+            double.TryParse(this.textBox_MaxSH.Text, out this.MaxSh);
+            double shf = this.MaxSh / this.MaxTh;
+            if (shf <= 1.0)
             {
-                this.textBox_MaxSHF.Text = string.Format("{0:0.000}", num3);
+                this.textBox_MaxSHF.Text = string.Format("{0:0.000}", shf);
             }
             else
             {
@@ -1057,16 +1047,12 @@ namespace Psy_CS
 
         private void textBox_MinSH_TextChanged(object sender, EventArgs e)
         {
-            double minTh;
-            double minSh;
-            double.TryParse(this.textBox_MinTH.Text, out minTh);
-            double.TryParse(this.textBox_MinSH.Text, out minSh);
-            this.MinTh = minTh;
-            this.MinSh = minSh;
-            double num3 = minSh / minTh;
-            if (num3 <= 1.0)
+            double.TryParse(this.textBox_MinTH.Text, out this.MinTh);
+            double.TryParse(this.textBox_MinSH.Text, out this.MinSh);
+            double shf = this.MinSh / this.MinTh;
+            if (shf <= 1.0)
             {
-                this.textBox_MinSHF.Text = string.Format("{0:0.000}", num3);
+                this.textBox_MinSHF.Text = string.Format("{0:0.000}", shf);
             }
             else
             {
@@ -1076,16 +1062,12 @@ namespace Psy_CS
 
         private void textBox_MinTH_TextChanged(object sender, EventArgs e)
         {
-            double minTh;
-            double minSh;
-            double.TryParse(this.textBox_MinTH.Text, out minTh);
-            double.TryParse(this.textBox_MinSH.Text, out minSh);
-            this.MinTh = minTh;
-            this.MinSh = minSh;
-            double num3 = minSh / minTh;
-            if (num3 <= 1.0)
+            double.TryParse(this.textBox_MinTH.Text, out this.MinTh);
+            double.TryParse(this.textBox_MinSH.Text, out this.MinSh);
+            double shf = this.MinSh / this.MinTh;
+            if (shf <= 1.0)
             {
-                this.textBox_MinSHF.Text = string.Format("{0:0.000}", num3);
+                this.textBox_MinSHF.Text = string.Format("{0:0.000}", shf);
             }
             else
             {
@@ -1100,12 +1082,8 @@ namespace Psy_CS
         {
             PsycalApp app = new PsycalApp(0);
             PsycalFunction function = new PsycalFunction();
-            double oAdb;
-            double oArh;
-            double.TryParse(this.textBox_OAdb.Text, out oAdb);
-            double.TryParse(this.textBox_OArh.Text, out oArh);
-            this.OAdb = oAdb;
-            this.OArh = oArh;
+            double.TryParse(this.textBox_OAdb.Text, out this.OAdb);
+            double.TryParse(this.textBox_OArh.Text, out this.OArh);
             // Wet bulb is computed only above 10 °C dry bulb; otherwise only the display changes.
             if (this.OAdb > 10.0)
             {
@@ -1126,9 +1104,7 @@ namespace Psy_CS
         {
             PsycalApp app = new PsycalApp(0);
             PsycalFunction function = new PsycalFunction();
-            double oArh;
-            double.TryParse(this.textBox_OArh.Text, out oArh);
-            this.OArh = oArh;
+            double.TryParse(this.textBox_OArh.Text, out this.OArh);
             // Wet bulb is computed only above 30 % RH.
             if (this.OArh > 30.0)
             {
@@ -1149,12 +1125,8 @@ namespace Psy_CS
         {
             PsycalApp app = new PsycalApp(0);
             PsycalFunction function = new PsycalFunction();
-            double rMdb;
-            double rMrh;
-            double.TryParse(this.textBox_RMdb.Text, out rMdb);
-            double.TryParse(this.textBox_RMrh.Text, out rMrh);
-            this.RMdb = rMdb;
-            this.RMrh = rMrh;
+            double.TryParse(this.textBox_RMdb.Text, out this.RMdb);
+            double.TryParse(this.textBox_RMrh.Text, out this.RMrh);
             if (this.RMdb > 15.0)
             {
                 PsycalApp.PSYCAL pycal = app.cal_DBRH(this.RMdb, this.RMrh, function.PSY_PO);
@@ -1174,9 +1146,7 @@ namespace Psy_CS
         {
             PsycalApp app = new PsycalApp(0);
             PsycalFunction function = new PsycalFunction();
-            double rMrh;
-            double.TryParse(this.textBox_RMrh.Text, out rMrh);
-            this.RMrh = rMrh;
+            double.TryParse(this.textBox_RMrh.Text, out this.RMrh);
             if (this.RMrh > 30.0)
             {
                 PsycalApp.PSYCAL pycal = app.cal_DBRH(this.RMdb, this.RMrh, function.PSY_PO);
