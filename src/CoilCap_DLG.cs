@@ -114,23 +114,23 @@ namespace Psy_CS
                 PsyData pd1, pd2;
                 pd1 = List_PsyData[pt1 - 1];
                 pd2 = List_PsyData[pt2 - 1];
-                double d1, d2, d3;
-                double qty2 = 0;
+                double highDb, highHi, lowXi;
+                double th = 0;
 
-                // The point with the higher enthalpy supplies the dry-bulb temperature d1 and the
-                // enthalpy d2. The other point supplies the humidity ratio d3. Together they
-                // define the intermediate state used for the latent split.
+                // The point with the higher enthalpy supplies the dry-bulb temperature highDb and
+                // the enthalpy highHi. The other point supplies the humidity ratio lowXi. Together
+                // they define the intermediate state used for the latent split.
                 if (pd1.GetHi() > pd2.GetHi())
                 {
-                    d1 = pd1.GetDb();
-                    d3 = pd2.GetXi();
-                    d2 = pd1.GetHi();
+                    highDb = pd1.GetDb();
+                    lowXi = pd2.GetXi();
+                    highHi = pd1.GetHi();
                 }
                 else
                 {
-                    d1 = pd2.GetDb();
-                    d3 = pd1.GetXi();
-                    d2 = pd2.GetHi();
+                    highDb = pd2.GetDb();
+                    lowXi = pd1.GetXi();
+                    highHi = pd2.GetHi();
                 }
 
                 // Whichever of kcal and qty is zero is treated as the unknown. If both are
@@ -138,7 +138,7 @@ namespace Psy_CS
                 // outputs.
                 double.TryParse(textBox_kcal.Text, out kcal);
                 double.TryParse(textBox_qty.Text, out qty);
-                double k = 0;
+                double airQty = 0;
 
                 double sh, lh;
                 if (qty != 0)
@@ -147,16 +147,16 @@ namespace Psy_CS
                     double h2 = pd2.GetHi();
                     // Total heat is the enthalpy difference times the mass flow. For example, Δh 5
                     // with qty 1000 and PSY_DN taken as 1.2 gives 6000 in internal units.
-                    qty2 = Math.Abs(h1 - h2) * qty * psyFun.PSY_DN;
+                    th = Math.Abs(h1 - h2) * qty * psyFun.PSY_DN;
                     // psc.hi is the enthalpy at the hotter point's dry bulb with the other point's
-                    // humidity. The gap between that and d2 is the latent part, and whatever
+                    // humidity. The gap between that and highHi is the latent part, and whatever
                     // remains of the total is sensible.
-                    Psycal.PsycalApp.PSYCAL psc = psyApp.cal_DBX(d1, d3, psyFun.Get_PO());
-                    lh = Math.Abs(d2 - psc.hi) * qty * psyFun.PSY_DN;
-                    sh = qty2 - lh;
+                    Psycal.PsycalApp.PSYCAL psc = psyApp.cal_DBX(highDb, lowXi, psyFun.Get_PO());
+                    lh = Math.Abs(highHi - psc.hi) * qty * psyFun.PSY_DN;
+                    sh = th - lh;
                     // The result is written back into textBox_kcal, so the next Cal click parses
                     // it as kcal and also runs the reverse block.
-                    textBox_kcal.Text = string.Format("{0:0,0}", qty2 * mp);
+                    textBox_kcal.Text = string.Format("{0:0,0}", th * mp);
                     label_sh.Text = string.Format("{0:0,0}", sh * mp);
                     label_lh.Text = string.Format("{0:0,0}", lh * mp);
                 }
@@ -169,12 +169,12 @@ namespace Psy_CS
                 {
                     // This solves the airflow from the heat. kcal is divided by mp into kcal/h,
                     // and the outputs are multiplied by mp.
-                    k = kcal / mp / Math.Abs(pd1.GetHi() - pd2.GetHi()) / psyFun.PSY_DN;
-                    Psycal.PsycalApp.PSYCAL psc = psyApp.cal_DBX(d1, d3, psyFun.Get_PO());
-                    lh = Math.Abs(d2 - psc.hi) * k * psyFun.PSY_DN;
+                    airQty = kcal / mp / Math.Abs(pd1.GetHi() - pd2.GetHi()) / psyFun.PSY_DN;
+                    Psycal.PsycalApp.PSYCAL psc = psyApp.cal_DBX(highDb, lowXi, psyFun.Get_PO());
+                    lh = Math.Abs(highHi - psc.hi) * airQty * psyFun.PSY_DN;
                     sh = kcal / mp - lh;
-                    // k is already the airflow in CMH.
-                    textBox_qty.Text = string.Format("{0:0,0}", k);
+                    // airQty is already the airflow in CMH.
+                    textBox_qty.Text = string.Format("{0:0,0}", airQty);
                     label_sh.Text = string.Format("{0:0,0}", sh * mp);
                     label_lh.Text = string.Format("{0:0,0}", lh * mp);
                 }
