@@ -127,22 +127,22 @@ namespace Psy_CS
             Pen penY = new Pen(Color.LightGray);
             Pen penB = new Pen(Color.Blue);
             PsycalFunction psy = new PsycalFunction();
-            PsyJ_CS2 cd = new PsyJ_CS2();
-            int tmpDB;
+            PsyJ_CS2 main = new PsyJ_CS2();
+            int dbSpan;
             double dbrange;
             Point b_pt, pt;
             double xi, vp;
             
             // The cast drops any fractional span; every preset has a whole span.
-            tmpDB = (int)(mm.DBmax - mm.DBmin);
-            for (int i = 0; i <= tmpDB; i++)
+            dbSpan = (int)(mm.DBmax - mm.DBmin);
+            for (int i = 0; i <= dbSpan; i++)
             {
-                dbrange = (double)i + mm.DBmin;
+                dbrange = i + mm.DBmin;
                 if ((i % 5) == 0)
                 {
                     //湿球温度0℃の絶対湿度
                     vp = psy.Vp_dbrh(dbrange, 100);
-                    xi = psy.Abs_p(vp, cd.PO);
+                    xi = psy.Abs_p(vp, main.PO);
                     if (xi >= mm.XImax)
                     {
                         xi = mm.XImax;
@@ -157,8 +157,8 @@ namespace Psy_CS
         }
 
         /// <summary>
-        /// Blue X axis along XImin, with a tick at each whole degree. w02 is negative, so XImin -
-        /// w02 lies above the axis and the ticks point into the chart. Every 5 degC the tick is
+        /// Blue X axis along XImin, with a tick at each whole degree. tick is negative, so XImin -
+        /// tick lies above the axis and the ticks point into the chart. Every 5 degC the tick is
         /// 1/50 of the humidity span long, and a third of that otherwise. Range 1: 0.0007 kg/kg,
         /// which is 7 px at MagY 10000.
         /// </summary>
@@ -166,7 +166,7 @@ namespace Psy_CS
         {
             Pen penY = new Pen(Color.LightGray);
             Pen penB = new Pen(Color.Blue);
-            double dbrange, w02;
+            double dbrange, tick;
 
             Point b_pt, pt;
             //X軸の基準線
@@ -177,18 +177,18 @@ namespace Psy_CS
             //Y写線のマーキング，原点0℃，5℃おきにマークと値
             for (int i = 0; i < (int)((mm.DBmax-mm.DBmin)); i++)
             {
-                dbrange = (double)i + mm.DBmin;
-                w02 = (mm.XImin - mm.XImax) / 50.0;
+                dbrange = i + mm.DBmin;
+                tick = (mm.XImin - mm.XImax) / 50.0;
                 if ((i % 5) == 0)
                 {
                     b_pt = GetPoint(zero_pt, mm, mg, dbrange, mm.XImin);
-                    pt = GetPoint(zero_pt, mm, mg, dbrange, (mm.XImin - w02));
+                    pt = GetPoint(zero_pt, mm, mg, dbrange, (mm.XImin - tick));
                     g.DrawLine(penB, b_pt.X, b_pt.Y, pt.X, pt.Y);
                 }
                 else
                 {
                     b_pt = GetPoint(zero_pt, mm, mg, dbrange, mm.XImin);
-                    pt = GetPoint(zero_pt, mm, mg, dbrange, (mm.XImin - w02 / 3));
+                    pt = GetPoint(zero_pt, mm, mg, dbrange, (mm.XImin - tick / 3));
                     g.DrawLine(penB, b_pt.X, b_pt.Y, pt.X, pt.Y);
                 }
             }
@@ -206,28 +206,28 @@ namespace Psy_CS
             Pen penY = new Pen(Color.LightGray);
             Pen penB = new Pen(Color.Blue);
             PsycalFunction psy = new PsycalFunction();
-            PsyJ_CS2 cd = new PsyJ_CS2();
+            PsyJ_CS2 main = new PsyJ_CS2();
 
             double xi, vp;
-            double w01;
+            double dp;
             Point b_pt, pt;
 
             // Humidity span in thousandths; 0.035 gives 35 steps.
-            int tmpxi1 = (int)(((mm.XImax) * 1000) - (mm.XImin * 1000));
-            for (int i = 1; i <= tmpxi1; i++)
+            int xiSteps = (int)(((mm.XImax) * 1000) - (mm.XImin * 1000));
+            for (int i = 1; i <= xiSteps; i++)
             {
-                xi = (double)(i) / 1000.0;
+                xi = i / 1000.0;
 
                 if ((i % 5) == 0)
                 {
-                    vp = psy.Vp_xi(xi, cd.PO);
-                    w01 = psy.Dew_t(vp);
-                    if (w01 <= mm.DBmin)
+                    vp = psy.Vp_xi(xi, main.PO);
+                    dp = psy.Dew_t(vp);
+                    if (dp <= mm.DBmin)
                     {
-                        w01 = mm.DBmin;
+                        dp = mm.DBmin;
                     }
                     b_pt = GetPoint(zero_pt, mm, mg, mm.DBmax, xi);
-                    pt = GetPoint(zero_pt, mm, mg, w01, xi);
+                    pt = GetPoint(zero_pt, mm, mg, dp, xi);
                     g.DrawLine(penY, b_pt.X, b_pt.Y, pt.X, pt.Y);
                 }
             }
@@ -236,7 +236,7 @@ namespace Psy_CS
         }
 
         /// <summary>
-        /// Blue humidity axis at DBmax, with a tick every 0.001 kg/kg. w02 is negative, so the
+        /// Blue humidity axis at DBmax, with a tick every 0.001 kg/kg. tick is negative, so the
         /// ticks point left into the chart: 1/50 of the temperature span every 0.005 kg/kg, a third
         /// of that otherwise. Range 1: 1 degC, which is 10 px at MagX 10.
         /// </summary>
@@ -244,10 +244,10 @@ namespace Psy_CS
         {
             Pen penY = new Pen(Color.LightGray);
             Pen penB = new Pen(Color.Blue);
-            double w01;
+            double span;
 
             double step;
-            double w02;
+            double tick;
 
             Point b_pt, pt;
             //絶対湿度基準線の描画
@@ -255,23 +255,23 @@ namespace Psy_CS
             pt = GetPoint(zero_pt, mm, mg, mm.DBmax, mm.XImax);
             g.DrawLine(penB, b_pt.X, b_pt.Y, pt.X, pt.Y);
 
-            int tmpxi1 = (int)(((mm.XImax) * 1000) - (mm.XImin * 1000));
-            for (int i = 0; i < tmpxi1; i++)
+            int xiSteps = (int)(((mm.XImax) * 1000) - (mm.XImin * 1000));
+            for (int i = 0; i < xiSteps; i++)
             {
-                step = (double)(i) / 1000.0;
-                w01 = (mm.DBmin - mm.DBmax);
-                w02 = w01 / 50.0;
+                step = i / 1000.0;
+                span = (mm.DBmin - mm.DBmax);
+                tick = span / 50.0;
 
                 if ((i % 5) == 0)
                 {
                     b_pt = GetPoint(zero_pt, mm, mg, mm.DBmax, step);
-                    pt = GetPoint(zero_pt, mm, mg, (mm.DBmax + w02), step);
+                    pt = GetPoint(zero_pt, mm, mg, (mm.DBmax + tick), step);
                     g.DrawLine(penB, b_pt.X, b_pt.Y, pt.X, pt.Y);
                 }
                 else
                 {
                     b_pt = GetPoint(zero_pt, mm, mg, mm.DBmax, step);
-                    pt = GetPoint(zero_pt, mm, mg, (mm.DBmax + w02 / 3), step);
+                    pt = GetPoint(zero_pt, mm, mg, (mm.DBmax + tick / 3), step);
                     g.DrawLine(penB, b_pt.X, b_pt.Y, pt.X, pt.Y);
                 }
             }
@@ -303,10 +303,10 @@ namespace Psy_CS
             {
                 xi = psy.Abs_p(psy.Vpre(mm.DBmin) * ress, po);
                 b_pt = GetPoint(zero_pt, mm, mg, mm.DBmin, xi);
-                int tmpDB2 = (int)(mm.DBmax - mm.DBmin);
-                for (n = 0; n <= tmpDB2 * 5; n++)
+                int dbSpan = (int)(mm.DBmax - mm.DBmin);
+                for (n = 0; n <= dbSpan * 5; n++)
                 {
-                    db = mm.DBmin + (double)n / 5.0;
+                    db = mm.DBmin + n / 5.0;
                     xi = psy.Abs_p(psy.Vpre(db) * ress, po);
                     if (xi >= mm.XImax) { break; }
                     pt = GetPoint(zero_pt, mm, mg, db, xi);
@@ -350,12 +350,12 @@ namespace Psy_CS
                 // Labels sit one eighth of the span left of DBmax, using integer division. Range 1
                 // gives 50 / 8 = 6, so db = 39 degC. A label is drawn only when that point lies at
                 // or below XImax.
-                db = mm.DBmax - tmpDB2 / 8;
+                db = mm.DBmax - dbSpan / 8;
                 xi =psy.Abs_p(psy.Vpre(db) * m / 100.0, po);
                 if (xi <= mm.XImax)
                 {
                     b_pt = GetPoint(zero_pt, mm, mg, db, xi);
-                    string stRH = String.Format("{00:0}%", m);
+                    string stRH = String.Format("{0:0}%", m);
                     g.DrawString(stRH, fontRH, Brushes.Black
                                      , b_pt.X - 20, b_pt.Y + 2);
                 }
@@ -374,24 +374,24 @@ namespace Psy_CS
             Pen penB = new Pen(Color.Blue);
             Font fontRH = new Font("MS UI Gothic", 9);
             Point b_pt;
-            int tmpDB3;
-            double w02, dbrange;
+            int dbSpan;
+            double labelXi, dbrange;
             string st;
 
-            int tmpxi2;
+            int xiSteps;
             double xi;
 
             b_pt = GetPoint(zero_pt, mm, mg, mm.DBmax, mm.XImin);
             g.DrawString("温度 (℃)", fontRH, Brushes.Black, b_pt.X - 50, b_pt.Y + 25);
 
-            tmpDB3 = (int)(mm.DBmax - mm.DBmin);
-            for (int i = 0; i <= tmpDB3; i++)
+            dbSpan = (int)(mm.DBmax - mm.DBmin);
+            for (int i = 0; i <= dbSpan; i++)
             {
                 if ((i % 5) == 0)
                 {
-                    w02 = mm.XImin - (mm.XImax / 50.0);
-                    b_pt = GetPoint(zero_pt, mm, mg, (double)(i + mm.DBmin), w02);
-                    dbrange = (double)(i) + mm.DBmin;
+                    labelXi = mm.XImin - (mm.XImax / 50.0);
+                    b_pt = GetPoint(zero_pt, mm, mg, i + mm.DBmin, labelXi);
+                    dbrange = i + mm.DBmin;
                     st = String.Format("{0:0.0}", dbrange);
                     g.DrawString(st, fontRH, Brushes.Black, b_pt.X - 5, b_pt.Y - 5);
                 }
@@ -400,14 +400,14 @@ namespace Psy_CS
             b_pt = GetPoint(zero_pt, mm, mg, mm.DBmax, mm.XImax);
             g.DrawString("絶対湿度　(Kg/Kg) (D.A)", fontRH, Brushes.Black
                 , b_pt.X - 100, b_pt.Y - 24);
-            tmpxi2 = (int)((mm.XImax * 1000) - (mm.XImin * 1000));
-            for (int i = 1; i <= tmpxi2; i++)
+            xiSteps = (int)((mm.XImax * 1000) - (mm.XImin * 1000));
+            for (int i = 1; i <= xiSteps; i++)
             {
                 if ((i % 5) == 0)
                 {
-                    b_pt = GetPoint(zero_pt, mm, mg, mm.DBmax, (double)(i) / 1000.0);
+                    b_pt = GetPoint(zero_pt, mm, mg, mm.DBmax, i / 1000.0);
                     // i counts thousandths, so the division at print time turns i = 5 into 0.0050.
-                    xi = (double)(i) + mm.XImin;
+                    xi = i + mm.XImin;
                     st = String.Format("{0:0.0000}", xi / 1000);
                     g.DrawString(st, fontRH, Brushes.Black, b_pt.X + 5, b_pt.Y - 12);
                 }
@@ -449,11 +449,11 @@ namespace Psy_CS
             int i2 = 10;
 
             double f1 = Math.Abs(diff);
-            double f2 = f1 / ((double)(i2));
+            double f2 = f1 / i2;
 
             while ((f2 > min) && (i2 <= 10))
             {
-                f2 = f1 / ((double)(i2));
+                f2 = f1 / i2;
                 i2++;
             }
             if (f2 > 1.0)
@@ -463,7 +463,7 @@ namespace Psy_CS
                     f2 = f2 / 10.0;
                     i1++;
                 }
-                f2 = Math.Ceiling(f2) * (Math.Pow(10.0, (double)i1));
+                f2 = Math.Ceiling(f2) * (Math.Pow(10.0, i1));
             }
             if (f2 <= 1.0)
             {
@@ -472,7 +472,7 @@ namespace Psy_CS
                     f2 = f2 * 10.0;
                     i1++;
                 }
-                f2 = Math.Ceiling(f2) * (Math.Pow(10.0, (double)(-i1)));
+                f2 = Math.Ceiling(f2) * (Math.Pow(10.0, -i1));
             }
 
             if ((diff / f2) < 2.0)
