@@ -529,12 +529,12 @@ namespace Psy_CS
 
     /// <summary>
     /// Each method builds a PsycalApp with the current unit and calls the routine for that pair of
-    /// inputs. The po parameter of each method hides the field of the same name. 1013.25 is
-    /// standard sea-level pressure in hPa.
+    /// inputs. The po parameter of each method hides the field of the same name, which holds the
+    /// standard sea-level pressure PSY_PO in hPa.
     /// </summary>
     class CalcuData
     {
-        public double po = 1013.25;
+        public double po = new PsycalFunction().PSY_PO;
         public int unit;
 
         public void GetPsycalPoint(string Data)

@@ -178,7 +178,7 @@ namespace Psy_CS
                 String.Format("<td width=\"90\" align=\"center\">{0:0.000}</td>\n", pd.GetHi()) ;
             // Converts kcal/kg to kJ/kg. Example: 12.5 kcal/kg gives 52.326 after the
             // three-decimal format.
-            double Hi_SI = pd.GetHi() * 4.18605;
+            double Hi_SI = pd.GetHi() * new Psycal.PsycalFunction().CALWKJ(2);
             write_text = write_text +   String.Format("<td width=\"90\" align=\"center\">{0:0.000}</td>\n", Hi_SI) +
                 String.Format("<td width=\"90\" align=\"center\">{0:0.000}</td>\n\n", pd.GetXi()) +
                 String.Format("<td width=\"90\" align=\"center\">{0:0.00}</td>\n\n", pd.GetDn());

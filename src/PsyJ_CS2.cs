@@ -11,7 +11,7 @@ namespace Psy_CS
     /// </summary>
     public class PsyJ_CS2 : Form
     {
-        public double PO = 1013.25;
+        public double PO = new Psycal.PsycalFunction().PSY_PO;
         public List<PsyData> List_PsyData = new List<PsyData>();
         int unit;
         int range;
