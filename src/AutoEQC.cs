@@ -132,8 +132,8 @@ namespace Psy_CS
             this.textBox_SATemp.Text = "10.0";
             // The default pressure shown comes from PSY_PO. The wet-bulb handlers also use PSY_PO,
             // not this box, so editing the box does not change the wet bulbs.
-            PsycalFunction function = new PsycalFunction();
-            this.textBox_Po.Text = string.Format("{0:0.00}", function.PSY_PO);
+            PsycalFunction psyFun = new PsycalFunction();
+            this.textBox_Po.Text = string.Format("{0:0.00}", psyFun.PSY_PO);
             // Setting the index fires SelectedIndexChanged, which makes the minimum-load boxes
             // read-only. The chained assignment also stores 0 in type.
             this.type = this.comboBox_System.SelectedIndex = 0;
@@ -1081,13 +1081,13 @@ namespace Psy_CS
         private void textBox_OAdb_TextChanged(object sender, EventArgs e)
         {
             PsycalApp app = new PsycalApp(0);
-            PsycalFunction function = new PsycalFunction();
+            PsycalFunction psyFun = new PsycalFunction();
             double.TryParse(this.textBox_OAdb.Text, out this.OAdb);
             double.TryParse(this.textBox_OArh.Text, out this.OArh);
             // Wet bulb is computed only above 10 °C dry bulb; otherwise only the display changes.
             if (this.OAdb > 10.0)
             {
-                PsycalApp.PSYCAL pycal = app.cal_DBRH(this.OAdb, this.OArh, function.PSY_PO);
+                PsycalApp.PSYCAL pycal = app.cal_DBRH(this.OAdb, this.OArh, psyFun.PSY_PO);
                 this.OAwb = pycal.wb;
                 this.textBox_OAwb.Text = string.Format("{0:0.0}", this.OAwb);
             }
@@ -1103,12 +1103,12 @@ namespace Psy_CS
         private void textBox_OArh_TextChanged(object sender, EventArgs e)
         {
             PsycalApp app = new PsycalApp(0);
-            PsycalFunction function = new PsycalFunction();
+            PsycalFunction psyFun = new PsycalFunction();
             double.TryParse(this.textBox_OArh.Text, out this.OArh);
             // Wet bulb is computed only above 30 % RH.
             if (this.OArh > 30.0)
             {
-                PsycalApp.PSYCAL pycal = app.cal_DBRH(this.OAdb, this.OArh, function.PSY_PO);
+                PsycalApp.PSYCAL pycal = app.cal_DBRH(this.OAdb, this.OArh, psyFun.PSY_PO);
                 this.OAwb = pycal.wb;
                 this.textBox_OAwb.Text = string.Format("{0:0.0}", this.OAwb);
             }
@@ -1124,12 +1124,12 @@ namespace Psy_CS
         private void textBox_RMdb_TextChanged(object sender, EventArgs e)
         {
             PsycalApp app = new PsycalApp(0);
-            PsycalFunction function = new PsycalFunction();
+            PsycalFunction psyFun = new PsycalFunction();
             double.TryParse(this.textBox_RMdb.Text, out this.RMdb);
             double.TryParse(this.textBox_RMrh.Text, out this.RMrh);
             if (this.RMdb > 15.0)
             {
-                PsycalApp.PSYCAL pycal = app.cal_DBRH(this.RMdb, this.RMrh, function.PSY_PO);
+                PsycalApp.PSYCAL pycal = app.cal_DBRH(this.RMdb, this.RMrh, psyFun.PSY_PO);
                 this.RMwb = pycal.wb;
                 this.textBox_RMwb.Text = string.Format("{0:0.0}", this.RMwb);
             }
@@ -1145,11 +1145,11 @@ namespace Psy_CS
         private void textBox_RMrh_TextChanged(object sender, EventArgs e)
         {
             PsycalApp app = new PsycalApp(0);
-            PsycalFunction function = new PsycalFunction();
+            PsycalFunction psyFun = new PsycalFunction();
             double.TryParse(this.textBox_RMrh.Text, out this.RMrh);
             if (this.RMrh > 30.0)
             {
-                PsycalApp.PSYCAL pycal = app.cal_DBRH(this.RMdb, this.RMrh, function.PSY_PO);
+                PsycalApp.PSYCAL pycal = app.cal_DBRH(this.RMdb, this.RMrh, psyFun.PSY_PO);
                 this.RMwb = pycal.wb;
                 this.textBox_RMwb.Text = string.Format("{0:0.0}", this.RMwb);
             }
@@ -1175,14 +1175,14 @@ namespace Psy_CS
             }
             else if (this.unit == 2)
             {
-                PsycalFunction function = new PsycalFunction();
+                PsycalFunction psyFun = new PsycalFunction();
                 this.label27.Text = "(W)";
                 this.label31.Text = "(W)";
                 this.label45.Text = "(W)";
                 this.label41.Text = "(W)";
                 // The factor comes from CALWKJ(1); loads entered in W are divided by it in the
                 // Get…h methods.
-                this.mp = function.CALWKJ(1);
+                this.mp = psyFun.CALWKJ(1);
             }
         }
     }
