@@ -284,33 +284,33 @@ namespace Psy_CS
         private void DrawRHGraph(Graphics g, Point zero_pt, MaxMin mm, Mag_Data mg)
         {
             // Draws RH curves from 100 % down to 10 % in steps of 10 %. Each curve scales Vpre at
-            // each dry bulb by ress, converts it with Abs_p, and joins points 0.2 degC apart from
-            // DBmin until it reaches XImax. Only the first pass, where ress is still exactly 1.0,
-            // draws in blue.
+            // each dry bulb by rhRatio, converts it with Abs_p, and joins points 0.2 degC apart
+            // from DBmin until it reaches XImax. Only the first pass, where rhRatio is still
+            // exactly 1.0, draws in blue.
             Pen penY = new Pen(Color.LightGray);
             Pen penB = new Pen(Color.Blue);
             Point b_pt, pt;
             PsycalFunction psy = new PsycalFunction();
             double po = new PsyJ_CS2().PO;
-            double ress = 1;
+            double rhRatio = 1;
             double xi;
             double db;
             Font fontRH = new Font("MS UI Gothic", 10);
             int m, n;
 
-            // ress -= 0.1 also runs after a pass that ends early through continue.
-            for (int s = 0; s <= 9; ress -= 0.1, s++)
+            // rhRatio -= 0.1 also runs after a pass that ends early through continue.
+            for (int s = 0; s <= 9; rhRatio -= 0.1, s++)
             {
-                xi = psy.Abs_p(psy.Vpre(mm.DBmin) * ress, po);
+                xi = psy.Abs_p(psy.Vpre(mm.DBmin) * rhRatio, po);
                 b_pt = GetPoint(zero_pt, mm, mg, mm.DBmin, xi);
                 int dbSpan = (int)(mm.DBmax - mm.DBmin);
                 for (n = 0; n <= dbSpan * 5; n++)
                 {
                     db = mm.DBmin + n / 5.0;
-                    xi = psy.Abs_p(psy.Vpre(db) * ress, po);
+                    xi = psy.Abs_p(psy.Vpre(db) * rhRatio, po);
                     if (xi >= mm.XImax) { break; }
                     pt = GetPoint(zero_pt, mm, mg, db, xi);
-                    if (ress == 1.0)
+                    if (rhRatio == 1.0)
                     {
                         g.DrawLine(penB, b_pt.X, b_pt.Y, pt.X, pt.Y);
                     }
@@ -323,7 +323,7 @@ namespace Psy_CS
 
                 // Inside this switch, continue moves to the next curve. The 100 % curve, with m =
                 // 100, reaches default and gets no label.
-                m = (int)(ress * 100);
+                m = (int)(rhRatio * 100);
                 switch (m)
                 {
                     case 10:
@@ -372,7 +372,7 @@ namespace Psy_CS
             // XImax/50, which is 0.0007 kg/kg under it for range 1.
             Pen penY = new Pen(Color.LightGray);
             Pen penB = new Pen(Color.Blue);
-            Font fontRH = new Font("MS UI Gothic", 9);
+            Font font = new Font("MS UI Gothic", 9);
             Point b_pt;
             int dbSpan;
             double labelXi, dbrange;
@@ -382,7 +382,7 @@ namespace Psy_CS
             double xi;
 
             b_pt = GetPoint(zero_pt, mm, mg, mm.DBmax, mm.XImin);
-            g.DrawString("温度 (℃)", fontRH, Brushes.Black, b_pt.X - 50, b_pt.Y + 25);
+            g.DrawString("温度 (℃)", font, Brushes.Black, b_pt.X - 50, b_pt.Y + 25);
 
             dbSpan = (int)(mm.DBmax - mm.DBmin);
             for (int i = 0; i <= dbSpan; i++)
@@ -393,12 +393,12 @@ namespace Psy_CS
                     b_pt = GetPoint(zero_pt, mm, mg, i + mm.DBmin, labelXi);
                     dbrange = i + mm.DBmin;
                     st = String.Format("{0:0.0}", dbrange);
-                    g.DrawString(st, fontRH, Brushes.Black, b_pt.X - 5, b_pt.Y - 5);
+                    g.DrawString(st, font, Brushes.Black, b_pt.X - 5, b_pt.Y - 5);
                 }
             }
 
             b_pt = GetPoint(zero_pt, mm, mg, mm.DBmax, mm.XImax);
-            g.DrawString("絶対湿度　(Kg/Kg) (D.A)", fontRH, Brushes.Black
+            g.DrawString("絶対湿度　(Kg/Kg) (D.A)", font, Brushes.Black
                 , b_pt.X - 100, b_pt.Y - 24);
             xiSteps = (int)((mm.XImax * 1000) - (mm.XImin * 1000));
             for (int i = 1; i <= xiSteps; i++)
@@ -409,12 +409,12 @@ namespace Psy_CS
                     // i counts thousandths, so the division at print time turns i = 5 into 0.0050.
                     xi = i + mm.XImin;
                     st = String.Format("{0:0.0000}", xi / 1000);
-                    g.DrawString(st, fontRH, Brushes.Black, b_pt.X + 5, b_pt.Y - 12);
+                    g.DrawString(st, font, Brushes.Black, b_pt.X + 5, b_pt.Y - 12);
                 }
             }
             penY.Dispose();
             penB.Dispose();
-            fontRH.Dispose();
+            font.Dispose();
         }
 
         /// <summary>
